@@ -1,8 +1,8 @@
-src/9.666/bin/Download.dll: src/9.666/*.cs
-	mkdir -p src/9.666/bin
+src/bin/Download.dll: src/*.cs
+	mkdir -p src/bin
 	mcs -t:library -r:System.Web -out:$@ $^
-test: src/9.666/bin/Download.dll
+test: src/bin/Download.dll
 	sh tests/download.sh
-run: src/9.666/bin/Download.dll
-	MONO_IOMAP=all fastcgi-mono-server4 /applications=/:src/9.666 /socket=tcp:127.0.0.1:9000 &
+run: src/bin/Download.dll
+	MONO_IOMAP=all fastcgi-mono-server4 /applications=/:src /socket=tcp:127.0.0.1:9000 &
 	nginx -p $(CURDIR) -c nginx.conf -g 'daemon off;'

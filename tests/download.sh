@@ -1,5 +1,5 @@
 # download.aspx sends User/Report.zip as an attachment, then deletes User
-d=src/9.666/User
+d=src/User
 mkdir -p $d && head -c 9999 /dev/urandom > $d/Report.zip && cp $d/Report.zip /tmp/want
 setsid make run >/dev/null 2>&1 &
 p=$!
